@@ -40,9 +40,8 @@ namespace SoilProfiler
                 vertex.Add(trian.triangle.p2, Vertex[trian.triangle.p2]);
                 vertex.Add(trian.triangle.p3, Vertex[trian.triangle.p3]);
                 resultVolumes.Add(new Volume(points, trian.id, vertex));
-                // Set inside the loop, so VolumeInfo stays null when there are no triangles.
-                VolumeInfo = resultVolumes;
             }
+            VolumeInfo = resultVolumes;
         }
     }
 }

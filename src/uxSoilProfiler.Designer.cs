@@ -171,18 +171,21 @@ namespace SoilProfiler
             this.mapToolStripMenuItem.Name = "mapToolStripMenuItem";
             this.mapToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
             this.mapToolStripMenuItem.Text = "Wells";
+            this.mapToolStripMenuItem.Click += new System.EventHandler(this.uxViewMap_Click);
             // 
             // verticalColumnToolStripMenuItem
             // 
             this.verticalColumnToolStripMenuItem.Name = "verticalColumnToolStripMenuItem";
             this.verticalColumnToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
             this.verticalColumnToolStripMenuItem.Text = "Colunns";
+            this.verticalColumnToolStripMenuItem.Click += new System.EventHandler(this.uxViewProfile_Click);
             // 
             // logitudinalProfileToolStripMenuItem
             // 
             this.logitudinalProfileToolStripMenuItem.Name = "logitudinalProfileToolStripMenuItem";
             this.logitudinalProfileToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
             this.logitudinalProfileToolStripMenuItem.Text = "Longitudinal Profile";
+            this.logitudinalProfileToolStripMenuItem.Click += new System.EventHandler(this.uxDraw_Click);
             // 
             // dViewComingSoonToolStripMenuItem
             // 
