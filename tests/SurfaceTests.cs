@@ -90,6 +90,14 @@ namespace SoilProfiler.Tests
         }
 
         [Fact]
+        public void TriangulationOfTooFewWellsGivesNoVolumes()
+        {
+            ConfigurareTriangulation volumes = new ConfigurareTriangulation(Boreholes(), new List<TriangleId>(), new List<Point>());
+            volumes.Calculate();
+            Assert.Empty(volumes.VolumeInfo);
+        }
+
+        [Fact]
         public void LayerTriangleGivesThePlaneThroughItsCorners()
         {
             var corners = new[] { new Point(0, 0), new Point(1, 0), new Point(0, 1) };
