@@ -266,7 +266,6 @@ namespace SoilProfiler
             int idv = Convert.ToInt32(fea.DataRow["hydroid"]);
             
             ProfileCreation(id,scalex,idv);
-            this.uxProfileList.Items.Add(idv);
         }
 
         /// <summary>

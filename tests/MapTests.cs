@@ -61,7 +61,7 @@ namespace SoilProfiler.Tests
 
                 FeatureLayer profiles = Layer(main, "uxMapProfile", "Profiles");
                 Assert.Equal(19, profiles.DataSet.Features.Count);
-                Assert.Equal(new object[] { 101, 102, 103, 104, 105, 106 }, Ui.Get<ListBox>(main, "uxProfileList").Items.Cast<object>().Distinct());
+                Assert.Equal(new object[] { 101, 102, 103, 104, 105, 106 }, Ui.Get<ListBox>(main, "uxProfileList").Items.Cast<object>());
                 Color clay = DrawProfile.ListColors(Ui.Get<Databasemanagement>(main, "database"))["Clay"];
                 Map profileMap = Ui.Get<Map>(main, "uxMapProfile");
                 using (Bitmap bitmap = new Bitmap(profileMap.Width, profileMap.Height))
@@ -90,16 +90,22 @@ namespace SoilProfiler.Tests
         {
             using (uxSoilProfiler main = Triangulated())
             {
-                Ui.Click(main, "uxSelectTriangle_Click_1");
-                IFeature triangle = Layer(main, "uxMap", "Grid").DataSet.Features[0];
+                // A Select profiles box over the whole map also touches every triangle first.
+                Menu(main, "verticalColumnToolStripMenuItem");
                 Map map = Ui.Get<Map>(main, "uxMap");
+                Ui.Drag(map, new System.Drawing.Point(0, 0), new System.Drawing.Point(map.Width, map.Height));
+                Ui.Click(main, "uxSelectTriangle_Click_1");
+                IFeature triangle = Layer(main, "uxMap", "Grid").DataSet.Features.Last();
                 System.Drawing.Point inside = Ui.ToPixel(map, triangle.BasicGeometry.Coordinates.Take(3).Average(c => c.X),
                                                               triangle.BasicGeometry.Coordinates.Take(3).Average(c => c.Y));
                 Ui.Drag(map, inside, inside);
 
                 Volume volume = Ui.Get<ConfigurareTriangulation>(main, "TrianglesLayers").VolumeInfo.Single(v => v.id == (int)triangle.DataRow["id"]);
                 Assert.Equal(3 * volume.Layers.Count, Layer(main, "uxMapProfile", "Links").DataSet.Features.Count);
-                Assert.Equal(4, Ui.Get<ListBox>(main, "uxProfileList").Items.Count);
+                FeatureLayer wells = Layer(main, "uxMap", "Wells");
+                Assert.Equal(triangle.BasicGeometry.Coordinates.Select(c => (object)Convert.ToInt32(wells.DataSet.Features.First(
+                                 w => w.DataRow["hydroid"] != DBNull.Value && w.BasicGeometry.Coordinates[0].X == c.X && w.BasicGeometry.Coordinates[0].Y == c.Y).DataRow["hydroid"])),
+                             Ui.Get<ListBox>(main, "uxProfileList").Items.Cast<object>());
             }
         }
     }

@@ -188,6 +188,7 @@ namespace DotSpatial.Controls
                 if (featureLayer == null)
                     continue;
                 Selection selection = (Selection)featureLayer.Selection;
+                selection.Clear();
                 foreach (IFeature feature in featureLayer.DataSet.Features)
                 {
                     IList<Coordinate> coordinates = feature.Coordinates;
@@ -346,8 +347,8 @@ namespace DotSpatial.Controls
         }
 
         /// <summary>
-        /// In Info mode, adds the features under the click or the dragged box to the selection of
-        /// each feature layer before the MouseUp event is raised.
+        /// In Info mode, replaces the selection of each feature layer with the features under the
+        /// click or the dragged box before the MouseUp event is raised.
         /// </summary>
         protected override void OnMouseUp(MouseEventArgs e)
         {
@@ -377,6 +378,7 @@ namespace DotSpatial.Controls
                 if (featureLayer == null)
                     continue;
                 Selection selection = (Selection)featureLayer.Selection;
+                selection.Clear();
                 foreach (IFeature feature in featureLayer.DataSet.Features)
                 {
                     IList<Coordinate> coordinates = feature.Coordinates;
