@@ -188,7 +188,6 @@ namespace DotSpatial.Controls
                 if (featureLayer == null)
                     continue;
                 Selection selection = (Selection)featureLayer.Selection;
-                selection.Clear();
                 foreach (IFeature feature in featureLayer.DataSet.Features)
                 {
                     IList<Coordinate> coordinates = feature.Coordinates;
