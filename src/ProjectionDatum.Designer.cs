@@ -113,9 +113,6 @@ namespace SoilProfiler
             // uxNumber
             // 
             this.uxNumber.FormattingEnabled = true;
-            this.uxNumber.Items.AddRange(new object[] {
-            "North",
-            "South"});
             this.uxNumber.Location = new System.Drawing.Point(161, 13);
             this.uxNumber.Name = "uxNumber";
             this.uxNumber.Size = new System.Drawing.Size(46, 21);

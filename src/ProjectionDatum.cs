@@ -1,10 +1,11 @@
 /*
  * Turns the user's coordinate-system choice into a PROJ definition string held in Projection. The
  * radio-button handlers show or hide the UTM group and turn the file controls on or off.
- * uxBrowse2_Click reads a .prj file's first line. uxAccept_Click builds or checks the string for
+ * uxBrowse2_Click reads a .prj file's first line. uxAccept_Click builds or reads the string for
  * the selected option before closing.
  */
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 namespace SoilProfiler
@@ -18,9 +19,8 @@ namespace SoilProfiler
             {
                 this.uxNumber.Items.Add(i.ToString());
             }
-            // uxNumber already holds "North" and "South" from the designer, so the zones start at
-            // index 2 and index 13 selects zone "12".
-            this.uxNumber.SelectedIndex = 13;
+            // The zones start at index 0, so index 11 selects zone "12".
+            this.uxNumber.SelectedIndex = 11;
             this.uxHemispher.SelectedIndex = 0;
         }
           /// <summary>
@@ -55,8 +55,7 @@ namespace SoilProfiler
             }
             else if (this.uxProjectFile.Checked)
             {
-                // Projection is not built here; it holds whatever uxBrowse2_Click last read from a
-                // file.
+                // Projection is the first line of the file named in uxFileName, typed or browsed.
                 if (uxFileName.Text != "")
                 {
                     if (!File.Exists(uxFileName.Text))
@@ -64,13 +63,16 @@ namespace SoilProfiler
                         MessageBox.Show("Please select a .prj file");
                     }
                     else
+                    {
+                        this.Projection = File.ReadAllLines(uxFileName.Text).FirstOrDefault();
                         this.Close();
+                    }
                 }
             }
             else // WGS84
             {
-                // The geographic choice keeps the WGS84 ellipsoid and datum with no +proj entry.
-                this.Projection = "+ellps=WGS84 +datum=WGS84 +units=m +no_defs ";
+                // The geographic choice: longitude and latitude on the WGS84 ellipsoid and datum.
+                this.Projection = "+proj=longlat +ellps=WGS84 +datum=WGS84 +no_defs ";
                 this.Close();
             }
         }
@@ -82,7 +84,7 @@ namespace SoilProfiler
                 this.uxFileName.Text = this.openFileDialog1.FileName;
                 // Only the file's first line is kept as the projection text.
                 if (File.Exists(uxFileName.Text))
-                    this.Projection = File.ReadAllLines(uxFileName.Text)[0];
+                    this.Projection = File.ReadAllLines(uxFileName.Text).FirstOrDefault();
             }
         }
 

@@ -57,13 +57,19 @@ namespace SoilProfiler.Tests
         public void ProjectionDatumGivesUtmWgs84AndPrjStrings()
         {
             Assert.Equal(Utm33, Accept(p => Ui.Get<ComboBox>(p, "uxNumber").Text = "33"));
-            Assert.Equal("+ellps=WGS84 +datum=WGS84 +units=m +no_defs ", Accept(p => Ui.Get<RadioButton>(p, "uxOptionWGS84").Checked = true));
+            Assert.Equal(Utm33.Replace("33", "1"), Accept(p => Ui.Get<ComboBox>(p, "uxNumber").SelectedIndex = 0));
+            Assert.Equal("+proj=longlat +ellps=WGS84 +datum=WGS84 +no_defs ", Accept(p => Ui.Get<RadioButton>(p, "uxOptionWGS84").Checked = true));
             string prj = Path.Combine(Path.GetTempPath(), "utm33.prj");
             File.WriteAllLines(prj, new[] { "PROJCS[\"UTM 33N\"]", "second line" });
             Assert.Equal("PROJCS[\"UTM 33N\"]", Accept(p =>
             {
                 Ui.Get<RadioButton>(p, "uxProjectFile").Checked = true;
                 Ui.Run(() => Ui.Click(p, "uxBrowse2_Click"), Ui.Pick(Ui.Get<OpenFileDialog>(p, "openFileDialog1"), prj));
+            }));
+            Assert.Equal("PROJCS[\"UTM 33N\"]", Accept(p =>
+            {
+                Ui.Get<RadioButton>(p, "uxProjectFile").Checked = true;
+                Ui.Get<TextBox>(p, "uxFileName").Text = prj;
             }));
         }
 

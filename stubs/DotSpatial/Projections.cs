@@ -16,8 +16,8 @@ namespace DotSpatial.Projections
         internal CoordinateSystem CoordinateSystem { get; private set; }
 
         /// <summary>
-        /// Reads "+proj=utm +zone=N [+south] ..." as WGS84 UTM, and a string without +proj (or
-        /// with +proj=longlat) as WGS84 geographic.
+        /// Reads "+proj=utm +zone=N [+south] ..." as WGS84 UTM and "+proj=longlat ..." as WGS84
+        /// geographic; a string without +proj names no projection.
         /// </summary>
         public static ProjectionInfo FromProj4String(string proj4)
         {
@@ -33,7 +33,7 @@ namespace DotSpatial.Projections
                 else if (key == "zone") zone = int.Parse(value);
                 else if (key == "south") north = false;
             }
-            if (proj == null || proj == "longlat" || proj == "latlong")
+            if (proj == "longlat" || proj == "latlong")
                 return new ProjectionInfo(GeographicCoordinateSystem.WGS84);
             if (proj == "utm")
                 return new ProjectionInfo(ProjectedCoordinateSystem.WGS84_UTM(zone, north));
