@@ -80,13 +80,16 @@ namespace SoilProfiler
 
         public String ExecuteScalar(String sql)
         {
-            SQLiteConnection m_dbConnection = new SQLiteConnection(dbConnection);
-            m_dbConnection.Open();
-            SQLiteCommand deleteCount = new SQLiteCommand(m_dbConnection);
+            object result;
+            using (SQLiteConnection m_dbConnection = new SQLiteConnection(dbConnection))
+            {
+                m_dbConnection.Open();
+                SQLiteCommand deleteCount = new SQLiteCommand(m_dbConnection);
 
-            deleteCount.CommandText = sql;                                
-            object result = deleteCount.ExecuteScalar();
-            m_dbConnection.Close();
+                deleteCount.CommandText = sql;                                
+                result = deleteCount.ExecuteScalar();
+                m_dbConnection.Close();
+            }
             // A query with no rows gives null here, which comes back as an empty string.
             if (result != null)
             {
@@ -102,31 +105,33 @@ namespace SoilProfiler
         /// </summary>
         public void FastInsertSampleInfo(string sqlTemplate, List<string[]> values)
         {
-            SQLiteConnection connection = new SQLiteConnection(dbConnection);
-            connection.Open();
-            using (SQLiteTransaction tran = connection.BeginTransaction())
+            using (SQLiteConnection connection = new SQLiteConnection(dbConnection))
             {
-                using (SQLiteCommand cmd = connection.CreateCommand())
+                connection.Open();
+                using (SQLiteTransaction tran = connection.BeginTransaction())
                 {
-                    // The template's {0}..{9} slots become @p0..@p9, so one command text serves
-                    // every row.
-                    cmd.CommandText = string.Format(sqlTemplate, "@p0", "@p1", "@p2", "@p3", "@p4", "@p5", "@p6", "@p7", "@p8", "@p9");
-                    foreach (var line in values)
+                    using (SQLiteCommand cmd = connection.CreateCommand())
                     {
-                        // AddWithValue appends, so the list is cleared per row to avoid duplicate
-                        // parameter names.
-                        cmd.Parameters.Clear();
-                        for (int i = 0; i < 10; i++)
+                        // The template's {0}..{9} slots become @p0..@p9, so one command text serves
+                        // every row.
+                        cmd.CommandText = string.Format(sqlTemplate, "@p0", "@p1", "@p2", "@p3", "@p4", "@p5", "@p6", "@p7", "@p8", "@p9");
+                        foreach (var line in values)
                         {
-                            cmd.Parameters.AddWithValue("@p" + i, ToParameterValue(line[i]));
-                        }
+                            // AddWithValue appends, so the list is cleared per row to avoid duplicate
+                            // parameter names.
+                            cmd.Parameters.Clear();
+                            for (int i = 0; i < 10; i++)
+                            {
+                                cmd.Parameters.AddWithValue("@p" + i, ToParameterValue(line[i]));
+                            }
                         
-                        cmd.ExecuteNonQuery();
+                            cmd.ExecuteNonQuery();
+                        }
                     }
+                    tran.Commit();
                 }
-                tran.Commit();
+                connection.Close();
             }
-            connection.Close();
         }
         /// <summary>
         /// Same as FastInsertSampleInfo but binds five fields, matching the five-column wells and
@@ -134,26 +139,28 @@ namespace SoilProfiler
         /// </summary>
         public void FastInsertSampleInfo2(string sqlTemplate, List<string[]> values)
         {
-            SQLiteConnection connection = new SQLiteConnection(dbConnection);
-            connection.Open();
-            using (SQLiteTransaction tran = connection.BeginTransaction())
+            using (SQLiteConnection connection = new SQLiteConnection(dbConnection))
             {
-                using (SQLiteCommand cmd = connection.CreateCommand())
+                connection.Open();
+                using (SQLiteTransaction tran = connection.BeginTransaction())
                 {
-                    cmd.CommandText = string.Format(sqlTemplate, "@p0", "@p1", "@p2", "@p3", "@p4");
-                    foreach (var line in values)
+                    using (SQLiteCommand cmd = connection.CreateCommand())
                     {
-                        cmd.Parameters.Clear();
-                        for (int i = 0; i < 5; i++)
+                        cmd.CommandText = string.Format(sqlTemplate, "@p0", "@p1", "@p2", "@p3", "@p4");
+                        foreach (var line in values)
                         {
-                            cmd.Parameters.AddWithValue("@p" + i, ToParameterValue(line[i]));
+                            cmd.Parameters.Clear();
+                            for (int i = 0; i < 5; i++)
+                            {
+                                cmd.Parameters.AddWithValue("@p" + i, ToParameterValue(line[i]));
+                            }
+                            cmd.ExecuteNonQuery();
                         }
-                        cmd.ExecuteNonQuery();
                     }
+                    tran.Commit();
                 }
-                tran.Commit();
+                connection.Close();
             }
-            connection.Close();
         }
 
 
@@ -291,12 +298,14 @@ namespace SoilProfiler
         public int ExecuteNonQuery(String sql)
         {
             int res;
-            SQLiteConnection m_dbConnection = new SQLiteConnection(dbConnection);
-            m_dbConnection.Open();
-            SQLiteCommand deleteCount = new SQLiteCommand(m_dbConnection);
-            deleteCount.CommandText = sql;
-            res = deleteCount.ExecuteNonQuery();
-            m_dbConnection.Close();
+            using (SQLiteConnection m_dbConnection = new SQLiteConnection(dbConnection))
+            {
+                m_dbConnection.Open();
+                SQLiteCommand deleteCount = new SQLiteCommand(m_dbConnection);
+                deleteCount.CommandText = sql;
+                res = deleteCount.ExecuteNonQuery();
+                m_dbConnection.Close();
+            }
             return res;
         }
 
@@ -309,14 +318,18 @@ namespace SoilProfiler
             DataTable dt = new DataTable();
             try
             {
-                SQLiteConnection cnn = new SQLiteConnection(dbConnection);
-                cnn.Open();
-                SQLiteCommand mycommand = new SQLiteCommand(cnn);
-                mycommand.CommandText = sql;
-                SQLiteDataReader reader = mycommand.ExecuteReader();
-                dt.Load(reader);
-                reader.Close();
-                cnn.Close();
+                using (SQLiteConnection cnn = new SQLiteConnection(dbConnection))
+                {
+                    cnn.Open();
+                    SQLiteCommand mycommand = new SQLiteCommand(cnn);
+                    mycommand.CommandText = sql;
+                    using (SQLiteDataReader reader = mycommand.ExecuteReader())
+                    {
+                        dt.Load(reader);
+                        reader.Close();
+                    }
+                    cnn.Close();
+                }
             }
             catch(Exception e)
             {

@@ -92,7 +92,7 @@ namespace SoilProfiler
             uxSoilProfiler.RemoveLayer(map, "Transect");
             FeatureSet line = new FeatureSet(FeatureType.Line);
             line.Projection = map.Projection;
-            line.AddFeature(new LinearRing(new Coordinate[] { start, end }));
+            line.AddFeature(new LineString(new Coordinate[] { start, end }));
             MapLineLayer layer = new MapLineLayer(line);
             layer.LegendText = "Transect";
             map.Layers.Add(layer);

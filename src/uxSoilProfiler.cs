@@ -180,19 +180,19 @@ namespace SoilProfiler
                                 // Each link runs from the right edge of one column (slot + 1) to
                                 // the left edge of the next, at the elevation of the layer vertex
                                 // on each side.
-                                var l1 = new LinearRing(new Coordinate[] { 
+                                var l1 = new LineString(new Coordinate[] { 
                                     new Coordinate(10000 + scalex1 * (dicc[tri.vertex[0].Point2D.id]+1), 10000 + tri.vertex[0].Z), 
                                     new Coordinate(10000 + scalex1 * dicc[tri.vertex[1].Point2D.id], 10000 + tri.vertex[1].Z) });
                                 var featlink =  _feature_ProfileLink.AddFeature(l1);
 
-                                var l2 = new LinearRing(new Coordinate[] { 
+                                var l2 = new LineString(new Coordinate[] { 
                                     new Coordinate(10000 + scalex1 * (dicc[tri.vertex[1].Point2D.id] + 1), 10000 + tri.vertex[1].Z), 
                                     new Coordinate(10000 + scalex1 * dicc[tri.vertex[2].Point2D.id], 10000 + tri.vertex[2].Z) });
                                 
                                 var featlink1 = _feature_ProfileLink.AddFeature(l2);
                                 // The closing link ends at slot 12, the repeated first column, and
                                 // not at dicc of vertex 0, which would point back to slot 0.
-                                var l3 = new LinearRing(new Coordinate[] { 
+                                var l3 = new LineString(new Coordinate[] { 
                                     new Coordinate(10000 + scalex1 * (dicc[tri.vertex[2].Point2D.id] + 1), 10000 + tri.vertex[2].Z), 
                                     new Coordinate(10000 + scalex1 * 12, 10000 + tri.vertex[0].Z) });
 
@@ -447,7 +447,6 @@ namespace SoilProfiler
                 feat.DataRow["y"] = Convert.ToDouble(dr["y"]);
                 // A hydroid that appears twice in wells makes Add throw.
                 dicwells.Add(Convert.ToInt32(dr["hydroid"]), new Coordinate(Convert.ToDouble(dr["x"]), Convert.ToDouble(dr["y"])));
-                feature.AddFeature(feat);
             }
             feature.Name = "Wells";
             this._feature_Wells = feature;
@@ -609,6 +608,7 @@ namespace SoilProfiler
             _feature_TIN = feature;
             this._PolygonLayer_TIN = new MapPolygonLayer(feature);
             this._PolygonLayer_TIN.LegendText = "Grid";               
+            RemoveLayer(uxMap, "Grid");
             uxMap.Layers.Add(_PolygonLayer_TIN);
             // Needs ProfileColumns, so the wells must have been drawn first.
             TrianglesLayers = new ConfigurareTriangulation(ProfileColumns, trianglesid,points);

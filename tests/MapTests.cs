@@ -45,7 +45,7 @@ namespace SoilProfiler.Tests
                 Assert.Equal(1669792.36, well.BasicGeometry.Coordinates[0].X, 2);
                 Assert.Equal(5645715.78, well.BasicGeometry.Coordinates[0].Y, 2);
                 DataTable shown = (DataTable)Ui.Get<DataGridView>(main, "uxData").DataSource;
-                Assert.Equal(new[] { 101, 102, 103, 104, 105, 106 }, shown.Select("hydroid is not null").Select(r => (int)r["hydroid"]));
+                Assert.Equal(new[] { 101, 102, 103, 104, 105, 106 }, shown.Rows.Cast<DataRow>().Select(r => (int)r["hydroid"]));
             }
         }
 
@@ -82,6 +82,9 @@ namespace SoilProfiler.Tests
                 // Six wells, five of them on the hull, give 2 * 6 - 2 - 5 triangles.
                 Assert.Equal(5, grid.DataSet.Features.Count);
                 Assert.Equal(grid.DataSet.Features.Select(f => (int)f.DataRow["id"]), volumes.VolumeInfo.Select(v => v.id));
+
+                Menu(main, "defineToolStripMenuItem");
+                Assert.Single(Ui.Get<Map>(main, "uxMap").GetLayers(), l => l.LegendText == "Grid");
             }
         }
 

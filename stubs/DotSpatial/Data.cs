@@ -111,14 +111,10 @@ namespace DotSpatial.Data
         }
 
         /// <summary>
-        /// Adds a feature with the given geometry and a new row of DataTable. A feature passed in
-        /// is taken for its geometry only.
+        /// Adds a feature with the given geometry and a new row of DataTable.
         /// </summary>
         public IFeature AddFeature(IBasicGeometry geometry)
         {
-            IFeature source = geometry as IFeature;
-            if (source != null)
-                geometry = source.BasicGeometry;
             DataRow row = _dataTable.NewRow();
             _dataTable.Rows.Add(row);
             Feature feature = new Feature(geometry, row);

@@ -1,4 +1,5 @@
 // Stand-in for DotSpatial (not served by any registry here): only the members Soil Profile calls.
+using System;
 using System.Collections.Generic;
 
 namespace DotSpatial.Topology
@@ -37,11 +38,11 @@ namespace DotSpatial.Topology
         }
     }
 
-    public class LinearRing : IBasicGeometry
+    public class LineString : IBasicGeometry
     {
         private readonly List<Coordinate> _coordinates;
 
-        public LinearRing(Coordinate[] coordinates)
+        public LineString(Coordinate[] coordinates)
         {
             _coordinates = new List<Coordinate>(coordinates);
         }
@@ -49,6 +50,19 @@ namespace DotSpatial.Topology
         public IList<Coordinate> Coordinates
         {
             get { return _coordinates; }
+        }
+    }
+
+    /// <summary>
+    /// A closed line string: at least four coordinates, the last one equal to the first.
+    /// </summary>
+    public class LinearRing : LineString
+    {
+        public LinearRing(Coordinate[] coordinates) : base(coordinates)
+        {
+            Coordinate first = coordinates[0], last = coordinates[coordinates.Length - 1];
+            if (coordinates.Length < 4 || first.X != last.X || first.Y != last.Y)
+                throw new ArgumentException("A linear ring must be closed and hold at least four coordinates.");
         }
     }
 
