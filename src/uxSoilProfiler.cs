@@ -79,7 +79,7 @@ namespace SoilProfiler
             if (_feature_Wells != null)
             {
                 if (idFunction == 1)
-                    ((FeatureLayer)_Wells).Selection.Clear();                    
+                    _Wells.Selection.Clear();                    
             }
         }
 
@@ -151,9 +151,8 @@ namespace SoilProfiler
             // Maps a well hydroid to the slot of its column, so a layer vertex can find the x
             // position of its own column.
             Dictionary<int, int> dicc = new Dictionary<int, int>();
-            foreach (var triangle in triangles)
+            foreach (var tt in triangles)
             {              
-                var tt = triangle;
                 if (tt.id == id)
                 {
                     CreateProfileLayer();                                                                   
@@ -183,20 +182,20 @@ namespace SoilProfiler
                                 var l1 = new LineString(new Coordinate[] { 
                                     new Coordinate(10000 + scalex1 * (dicc[tri.vertex[0].Point2D.id]+1), 10000 + tri.vertex[0].Z), 
                                     new Coordinate(10000 + scalex1 * dicc[tri.vertex[1].Point2D.id], 10000 + tri.vertex[1].Z) });
-                                var featlink =  _feature_ProfileLink.AddFeature(l1);
+                                _feature_ProfileLink.AddFeature(l1);
 
                                 var l2 = new LineString(new Coordinate[] { 
                                     new Coordinate(10000 + scalex1 * (dicc[tri.vertex[1].Point2D.id] + 1), 10000 + tri.vertex[1].Z), 
                                     new Coordinate(10000 + scalex1 * dicc[tri.vertex[2].Point2D.id], 10000 + tri.vertex[2].Z) });
                                 
-                                var featlink1 = _feature_ProfileLink.AddFeature(l2);
+                                _feature_ProfileLink.AddFeature(l2);
                                 // The closing link ends at slot 12, the repeated first column, and
                                 // not at dicc of vertex 0, which would point back to slot 0.
                                 var l3 = new LineString(new Coordinate[] { 
                                     new Coordinate(10000 + scalex1 * (dicc[tri.vertex[2].Point2D.id] + 1), 10000 + tri.vertex[2].Z), 
                                     new Coordinate(10000 + scalex1 * 12, 10000 + tri.vertex[0].Z) });
 
-                                var featlink2 = _feature_ProfileLink.AddFeature(l3);                              
+                                _feature_ProfileLink.AddFeature(l3);                              
                             }
                         }
                     }
@@ -275,9 +274,7 @@ namespace SoilProfiler
         private void ProfileCreation(int id,double scalex,int idv)
         {
 
-            Columns colum = ProfileColumns;
-            var valuesc = colum.GetProfile(idv);
-            int countc = valuesc.Count();
+            var valuesc = ProfileColumns.GetProfile(idv);
             int cc = 0;
             foreach (var item in valuesc)
             {
@@ -429,11 +426,9 @@ namespace SoilProfiler
                 xycoords = new double[2];
                 xycoords[0] = Convert.ToDouble(dr["x"]);
                 xycoords[1] = Convert.ToDouble(dr["y"]);
-                double[] xy = xycoords;
                 double[] Z = new double[1];
-                // xy refers to the same array as xycoords, so the reprojection done in place is
-                // what Coordinates gets.
-                Reproject.ReprojectPoints(xy, Z, ProjectionData, uxMap.Projection, 0, 1);
+                // The reprojection is done in place, so xycoords then holds the map coordinates.
+                Reproject.ReprojectPoints(xycoords, Z, ProjectionData, uxMap.Projection, 0, 1);
 
                 Coordinates.X = xycoords[0];
                 Coordinates.Y = xycoords[1];                
@@ -572,9 +567,9 @@ namespace SoilProfiler
                 // the position in points and the triangle vertex indexes map straight to hydroids.
                 if (fea.DataRow["hydroid"] == DBNull.Value) continue;
                 Coordinate coordinate = fea.BasicGeometry.Coordinates[0];
-                var point = (new Triangulator.Geometry.Point(coordinate.X, coordinate.Y));
+                var point = new Triangulator.Geometry.Point(coordinate.X, coordinate.Y);
                 point.id = Convert.ToInt32(fea.DataRow["hydroid"]);
-                points.Add((point));
+                points.Add(point);
                 // Key is the vertex index used by the triangulator, value is the well hydroid.
                 // DrawLinksProfiles depends on this.
                 _IndexVertices.Add(j, point.id);
@@ -627,9 +622,8 @@ namespace SoilProfiler
             if (_Draw != null)
             {
                 _Draw.StartDrawProfile();
-                int ii = uxMainSpliter.Height;
                 // Opens the graph panel to 30% of the height for the transect.
-                uxMainSpliter.SplitterDistance = (int)(ii * .7);
+                uxMainSpliter.SplitterDistance = (int)(uxMainSpliter.Height * .7);
             }
         }
 
