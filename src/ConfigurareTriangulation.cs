@@ -25,9 +25,8 @@ namespace SoilProfiler
         public void Calculate()
         {
             List<Volume> resultVolumes = new List<Volume>();
-            foreach (var t in triangles)
+            foreach (var trian in triangles)
             {
-                var trian = t;
                 List<IEnumerable<LayerColumn>> points = new List<IEnumerable<LayerColumn>>();
                 Dictionary<int, Point> vertex = new Dictionary<int, Point>();
                 // Each triangle index p1..p3 selects a vertex, whose id picks the borehole

@@ -29,7 +29,6 @@ namespace SoilProfiler
             this.triangle = triangle;
             this.id = id;
             this.vertex = vertex;
-            int s = triangle[0].Count();
             compute();
         }
 
