@@ -48,7 +48,7 @@ namespace SoilProfiler
        /// </summary>
        private string check(string v)
        {
-           return v.Replace('"', '"').Replace("'", "''");
+           return v.Replace("'", "''");
        }
 
       /// <summary>
@@ -84,10 +84,10 @@ namespace SoilProfiler
             using (SQLiteConnection m_dbConnection = new SQLiteConnection(dbConnection))
             {
                 m_dbConnection.Open();
-                SQLiteCommand deleteCount = new SQLiteCommand(m_dbConnection);
+                SQLiteCommand command = new SQLiteCommand(m_dbConnection);
 
-                deleteCount.CommandText = sql;                                
-                result = deleteCount.ExecuteScalar();
+                command.CommandText = sql;                                
+                result = command.ExecuteScalar();
                 m_dbConnection.Close();
             }
             // A query with no rows gives null here, which comes back as an empty string.
@@ -301,9 +301,9 @@ namespace SoilProfiler
             using (SQLiteConnection m_dbConnection = new SQLiteConnection(dbConnection))
             {
                 m_dbConnection.Open();
-                SQLiteCommand deleteCount = new SQLiteCommand(m_dbConnection);
-                deleteCount.CommandText = sql;
-                res = deleteCount.ExecuteNonQuery();
+                SQLiteCommand command = new SQLiteCommand(m_dbConnection);
+                command.CommandText = sql;
+                res = command.ExecuteNonQuery();
                 m_dbConnection.Close();
             }
             return res;

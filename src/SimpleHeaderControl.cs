@@ -25,7 +25,7 @@ namespace SoilProfiler
         public void OnImportsSatisfied()
         {
             
-            uxSoilProfiler frmSIM = Shell as uxSoilProfiler;         
+            uxSoilProfiler frmMain = Shell as uxSoilProfiler;         
             this.toolStripContainer1 = new System.Windows.Forms.ToolStripContainer();
             this.toolStripContainer1.ContentPanel.SuspendLayout();
             this.toolStripContainer1.SuspendLayout();
@@ -34,8 +34,8 @@ namespace SoilProfiler
             this.toolStripContainer1.ContentPanel.ResumeLayout(false);
             this.toolStripContainer1.ResumeLayout(false);
             this.toolStripContainer1.PerformLayout();
-            frmSIM.uxInformation.Controls.Add(toolStripContainer1);             
-            Initialize(toolStripContainer1, frmSIM);                      
+            frmMain.uxInformation.Controls.Add(toolStripContainer1);             
+            Initialize(toolStripContainer1, frmMain);                      
         }
     }
 }
