@@ -12,7 +12,7 @@ using Xunit;
 namespace SoilProfiler.Tests
 {
     /// <summary>
-    /// J8 to J11 on the example project: wells on the map, their soil columns, the triangulation
+    /// The example project: wells on the map, their soil columns, the triangulation
     /// and the links of a triangle, through the main form's toolbar and menus.
     /// </summary>
     public class MapTests

@@ -7,7 +7,7 @@ using Xunit;
 namespace SoilProfiler.Tests
 {
     /// <summary>
-    /// J1 to J7: the start, the coordinate-system choice, New and Open Project and the imports,
+    /// The start, the coordinate-system choice, New and Open Project and the imports,
     /// each through the main form's handlers and the dialogs they open.
     /// </summary>
     public class ProjectTests

@@ -11,7 +11,7 @@ using ZedGraph;
 namespace SoilProfiler.Tests
 {
     /// <summary>
-    /// J12: a transect dragged on the map after a triangulation, through the DrawProfile that the
+    /// A transect dragged on the map after a triangulation, through the DrawProfile that the
     /// main form creates, gives the cross-section of the unit surfaces in the graph.
     /// </summary>
     public class TransectTests

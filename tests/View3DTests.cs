@@ -6,7 +6,7 @@ using Xunit;
 namespace SoilProfiler.Tests
 {
     /// <summary>
-    /// J13: View > 3D view paints the unit surfaces in their colours, and nothing before a
+    /// View > 3D view paints the unit surfaces in their colours, and nothing before a
     /// triangulation.
     /// </summary>
     public class View3DTests
